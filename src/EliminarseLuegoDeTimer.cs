@@ -1,0 +1,21 @@
+/*
+ * A component whose Start and Update bodies are empty and which holds no state.
+ */
+using UnityEngine;
+
+[System.Serializable]
+public class EliminarseLuegoDeTimer : MonoBehaviour
+{
+
+	// Use this for initialization
+	void Start ()
+	{
+	
+	}
+	
+	// Update is called once per frame
+	void Update ()
+	{
+
+	}
+}

@@ -1,0 +1,26 @@
+/*
+ * EliminarSoloBomba destroys the first active scene object named bombaExplota, wherever it is, and
+ * leaves this object in place.
+ */
+using UnityEngine;
+using System;
+
+
+[System.Serializable]
+public class c : MonoBehaviour {
+	
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+
+	void EliminarSoloBomba(){
+		GameObject childGameObj = GameObject.Find("bombaExplota");
+		Destroy (childGameObj);
+	}
+}

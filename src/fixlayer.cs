@@ -1,0 +1,17 @@
+/*
+ * An empty component whose Start and Update hooks have no effect.
+ */
+using System;
+using UnityEngine;
+
+[Serializable]
+public class fixlayer : MonoBehaviour
+{
+    public virtual void Start()
+    {
+    }
+
+    public virtual void Update()
+    {
+    }
+}
