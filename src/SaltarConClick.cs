@@ -27,7 +27,7 @@ public class SaltarConClick : MonoBehaviour
 	{
 	}
 
-	void OnMouseDown(){
+	public void OnMouseDown(){
 		if( script.canJump() )
 			script.jump();
 	}
