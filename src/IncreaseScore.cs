@@ -1,5 +1,6 @@
 /*
- * A component whose Start and Update bodies are empty, with no fields or state.
+ * Keeps the score: aumentar adds one, shows the score on the UI Text of this object and hands it to
+ * loadScore beside it through setCurrentScore.
  */
 using UnityEngine;
 using UnityEngine.UI;
@@ -8,7 +9,7 @@ using System;
 [System.Serializable]
 public class IncreaseScore : MonoBehaviour
 {
-	
+	public int score;
 
 	// Use this for initialization
 	void Start ()
@@ -19,5 +20,12 @@ public class IncreaseScore : MonoBehaviour
 	void Update ()
 	{
 	}	
+
+	void aumentar ()
+	{
+		score++;
+		GetComponent<Text>().text = score.ToString();
+		SendMessage("setCurrentScore", score);
+	}
 
 }

@@ -19,7 +19,7 @@ public class esperarInicioPorTiempo : MonoBehaviour
     public esperarInicioPorTiempo()
     {
         // This is the default countdown length in contador units, which at 2 per physics step
-        // takes 500 steps.
+        // ends on step 501.
         limiteTimeout = 1000;
     }
 
@@ -48,7 +48,7 @@ public class esperarInicioPorTiempo : MonoBehaviour
                 timer.SendMessage("showText", counter.ToString());
             }
 
-            if (contador == limiteTimeout + 1)
+            if (contador > limiteTimeout)
             {
                 comenzarASoltarObjetos();
                 timer.SetActive(false);
