@@ -22,13 +22,15 @@ namespace UnityEngine
 			return new GameObject(name, false);
 		}
 
-		/// <summary>Empties the scene, time, input, prefs and level.</summary>
+		/// <summary>Empties the scene, time, screen, input, prefs and level.</summary>
 		public static void Reset ()
 		{
 			scene.Clear();
 			pendingDestroy.Clear();
 			pendingLoad = null;
 			Time.time = 0;
+			Screen.width = 720;
+			Screen.height = 1280;
 			Input.Reset();
 			PlayerPrefs.prefs.Clear();
 			Application.loadedLevelName = "";
