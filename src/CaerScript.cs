@@ -54,13 +54,14 @@ public class CaerScript : MonoBehaviour
 
 		}
 
-		// This runs outside the movement branch, so the impact check still happens after
+		// This runs outside the movement branch, so the distance is still measured after
 		// enMovimiento is cleared.
 		distancia_desde_punto_inicial = posicion_vertical_inicial - GetComponent<Rigidbody2D>().transform.position.y; 
 
 		// Starting at y = 28, the impact fires once y drops below -4, which takes just over 320
-		// steps at speed 0.1.
-		if( distancia_desde_punto_inicial > distancia_para_producir_impacto ){
+		// steps at speed 0.1. It fires once only: Destroy waits until the end of the frame, and a
+		// frame may run more physics steps.
+		if( enMovimiento && distancia_desde_punto_inicial > distancia_para_producir_impacto ){
 			enMovimiento = false;
 			Destroy (sombra);
 			Destroy (gameObject);

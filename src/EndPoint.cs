@@ -13,7 +13,7 @@ public class EndPoint : MonoBehaviour {
 		colisiona = false;
 	}
 	
-    void FixerUpdate()
+    void FixedUpdate()
     {
         colisiona = false;
     }

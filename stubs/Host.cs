@@ -37,14 +37,14 @@ namespace UnityEngine
 			Application.loadedLevel = 0;
 		}
 
-		public static void Frames (int count)
+		public static void Frames (int count, Action physics = null)
 		{
 			for (int i = 0; i < count; i++)
-				Frame();
+				Frame(physics);
 		}
 
-		/// <summary>Start on components not yet started, then FixedUpdate, then Update; then pending Destroy calls and level load.</summary>
-		public static void Frame ()
+		/// <summary>Start on components not yet started, then FixedUpdate, then the host's physics messages, then Update; then pending Destroy calls and level load.</summary>
+		public static void Frame (Action physics = null)
 		{
 			foreach (var c in Live())
 				if (!c.started) {
@@ -54,6 +54,7 @@ namespace UnityEngine
 			foreach (var c in Live())
 				if (c.started)
 					Call(c, "FixedUpdate", null);
+			physics?.Invoke();
 			foreach (var c in Live())
 				if (c.started)
 					Call(c, "Update", null);

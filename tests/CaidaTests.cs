@@ -37,10 +37,11 @@ public class CaidaTests : Escena
 		var s = Spawner(1, 0);
 		s.debeMoverse = true;
 		Host.Frame();
-		s.end.SendMessage("OnTriggerEnter2D", Objeto("bomba", "Enemigo").AddComponent<Collider2D>());
-		Host.Frames(60);
+		var bomba = Objeto("bomba", "Enemigo").AddComponent<Collider2D>();
+		s.end.SendMessage("OnTriggerEnter2D", bomba);
+		Host.Frames(60, () => s.end.SendMessage("OnTriggerStay2D", bomba));
 		Assert.Equal(0, Copias("bomba"));
-		s.end.SendMessage("OnTriggerExit2D", Objeto("bomba", "Enemigo").AddComponent<Collider2D>());
+		s.end.SendMessage("OnTriggerExit2D", bomba);
 		Host.Frames(50);
 		Assert.Equal(1, Copias("bomba"));
 		Assert.Equal(4 + Mathf.PingPong((Time.time - Time.deltaTime) * 3, 20), s.transform.position.x, 3);
@@ -74,7 +75,12 @@ public class CaidaTests : Escena
 		Assert.Equal(-2, bomba.transform.position.y, 3);
 		Assert.Equal(new Vector3(2, -4.204101f, 0), sombra.transform.position);
 		Assert.Equal(0.9f, sombra.transform.localScale.x, 3);
-		Host.Frames(30);
+		Host.Frames(19);
+		// More physics steps than frames: the impact comes in a frame that runs several.
+		for (int i = 0; i < 3; i++)
+			bomba.SendMessage("FixedUpdate");
+		Host.Frame();
+		Assert.Equal(1, Copias("explosion"));
 		Assert.False(bomba);
 		Assert.False(sombra);
 		var explosion = GameObject.Find("explosion(Clone)").transform;
