@@ -5,7 +5,6 @@
  */
 using System;
 using UnityEngine;
-using UnityScript.Lang;
 
 [Serializable]
 public class esperarInicioPorTiempo : MonoBehaviour

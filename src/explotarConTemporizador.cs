@@ -4,8 +4,6 @@
  */
 using System;
 using UnityEngine;
-using UnityScript.Lang;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class explotarConTemporizador : MonoBehaviour

@@ -1,7 +1,7 @@
 /*
  * A stand-in for Unity: the components and assets that src/ calls (Camera, Physics, colliders,
- * Rigidbody2D, Animator, audio, GUITexture, ParticleSystem, Renderer, UI.Text), the Joystick of
- * Unity's Standard Assets and the UnityScript.Lang namespace. Values are held; nothing is simulated.
+ * Rigidbody2D, Animator, audio, GUITexture, ParticleSystem, Renderer, UI.Text) and the Joystick of
+ * Unity's Standard Assets. Values are held; nothing is simulated.
  */
 using System.Collections.Generic;
 using System.Linq;
@@ -176,14 +176,6 @@ namespace UnityEngine.UI
 	public class Text : MonoBehaviour
 	{
 		public string text;
-	}
-}
-
-/// <summary>src/ only names this namespace; a namespace needs one type to exist in an assembly.</summary>
-namespace UnityScript.Lang
-{
-	internal static class Namespace
-	{
 	}
 }
 
