@@ -82,13 +82,13 @@ public class CaerScript : MonoBehaviour
 	/// </summary>
 	void spawn(){
 		/* si le damos un parent, el objeto hereda la rotacion de su padre */
-		GameObject x = Instantiate (newObject) as GameObject;
+		GameObject x = Instantiate (newObject);
 		x.transform.position = transform.position;
 		x.transform.parent = parent.transform;
 	}
 
 	void crearSombra(){
-		sombra = Instantiate (sombraObject) as GameObject;
+		sombra = Instantiate (sombraObject);
 		sombra.transform.position = transform.position;
 		var pos = sombra.transform.position;
 		// The shadow's x follows the object only at creation, and its y is pinned to a fixed

@@ -27,6 +27,6 @@ public class MostrarMensajeFin : MonoBehaviour {
 
 
 	void crearMensajeFin(){
-		GameObject x = Instantiate (mensajeFinObject) as GameObject;
+		Instantiate (mensajeFinObject);
 	}
 }

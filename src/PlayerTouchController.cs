@@ -25,10 +25,10 @@ public class PlayerTouchController : MonoBehaviour
 
     public virtual void Update()
     {
-        var left = ((Joystick)touchLeft.GetComponent(typeof(Joystick))).tapCount > 0;
-        var right = ((Joystick)touchRight.GetComponent(typeof(Joystick))).tapCount > 0;
-        var jumpL = ((Joystick)jumpLeft.GetComponent(typeof(Joystick))).tapCount > 0;
-        var jumpR = ((Joystick)JumpRight.GetComponent(typeof(Joystick))).tapCount > 0;
+        var left = touchLeft.GetComponent<Joystick>().tapCount > 0;
+        var right = touchRight.GetComponent<Joystick>().tapCount > 0;
+        var jumpL = jumpLeft.GetComponent<Joystick>().tapCount > 0;
+        var jumpR = JumpRight.GetComponent<Joystick>().tapCount > 0;
 
         // This is looked up by name every frame, and without playerMoveActions nothing is sent
         // this frame, not even the end of a walk already started.

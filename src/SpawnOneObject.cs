@@ -90,7 +90,7 @@ public class SpawnOneObject : MonoBehaviour
 		/* generar un numero al azar */
 		int randomNumber = UnityEngine.Random.Range(0,objetosACrear.Length );
 		GameObject gameObjectToCreate = objetosACrear[randomNumber];
-		GameObject x = Instantiate (gameObjectToCreate) as GameObject;
+		GameObject x = Instantiate (gameObjectToCreate);
     	x.transform.position = transform.position;
 		/* esto es para configurar el padre del objeto que vamos a crear */
     	x.transform.parent = parent.transform;
@@ -98,7 +98,7 @@ public class SpawnOneObject : MonoBehaviour
 
 	void spawnParaguas(){
 		GameObject paraguasObject = paraguasPrefab;
-		GameObject x = Instantiate (paraguasObject) as GameObject;
+		GameObject x = Instantiate (paraguasObject);
 		x.transform.position = transform.position;
 		/* esto es para configurar el padre del objeto que vamos a crear */
 		x.transform.parent = parent.transform;

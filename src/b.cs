@@ -24,7 +24,7 @@ public class b : MonoBehaviour {
 		// Destroy takes effect at the end of the frame, so this transform can still be read on the
 		// lines below.
 		Destroy (gameObject);
-		GameObject x = Instantiate (gameObjectToCreate) as GameObject;
+		GameObject x = Instantiate (gameObjectToCreate);
 		x.transform.position = transform.position;
 
 		float y = x.transform.position.y - 0.5f;

@@ -27,7 +27,7 @@ public class capturable : MonoBehaviour
         // transform.
         Destroy(gameObject);
 
-        var particles = Instantiate(efectoParticula, transform.position, transform.rotation) as GameObject;
-        var scoreHint = Instantiate(scoreHintPrefab, transform.position, transform.rotation) as GameObject;
+        Instantiate(efectoParticula, transform.position, transform.rotation);
+        Instantiate(scoreHintPrefab, transform.position, transform.rotation);
     }
 }

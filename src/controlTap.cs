@@ -6,7 +6,6 @@
  */
 using System;
 using UnityEngine;
-using Boo.Lang.Runtime;
 
 [Serializable]
 public class controlTap : MonoBehaviour
@@ -18,11 +17,8 @@ public class controlTap : MonoBehaviour
     Joystick joystickLeft;
     Joystick joystickRight;
     Joystick joystickJump;
-    /// <summary>
-    /// These hold boxed bools and are read through RuntimeServices.ToBool.
-    /// </summary>
-    object are_running_left;
-    object are_running_right;
+    bool are_running_left;
+    bool are_running_right;
 
     public virtual void Start()
     {
@@ -56,7 +52,7 @@ public class controlTap : MonoBehaviour
         {
             // Only the change from released to pressed calls startLeft, so holding the area does
             // not repeat it.
-            if (!RuntimeServices.ToBool(are_running_left))
+            if (!are_running_left)
             {
                 are_running_left = true;
                 pma.startLeft();
@@ -64,7 +60,7 @@ public class controlTap : MonoBehaviour
         }
         else
         {
-            if (RuntimeServices.ToBool(are_running_left))
+            if (are_running_left)
             {
                 are_running_left = false;
                 pma.endLeft();
@@ -73,7 +69,7 @@ public class controlTap : MonoBehaviour
 
         if (running_right)
         {
-            if (!RuntimeServices.ToBool(are_running_right))
+            if (!are_running_right)
             {
                 are_running_right = true;
                 pma.startRight();
@@ -81,7 +77,7 @@ public class controlTap : MonoBehaviour
         }
         else
         {
-            if (RuntimeServices.ToBool(are_running_right))
+            if (are_running_right)
             {
                 are_running_right = false;
                 pma.endRight();

@@ -11,7 +11,7 @@ public class createSmoke: MonoBehaviour {
 	public GameObject objectToCreate;
 	// Use this for initialization
 	void Start () {
-		GameObject x = Instantiate (objectToCreate) as GameObject;
+		GameObject x = Instantiate (objectToCreate);
 		x.transform.position = transform.position;
 	}
 	

@@ -1,6 +1,6 @@
 /*
- * Stops the AudioSource on this same object when DetenerMusicasCompletamente is received, and the
- * cast expects one to be there.
+ * Stops the AudioSource on this same object when DetenerMusicasCompletamente is received, and it
+ * expects one to be there.
  */
 using System;
 using UnityEngine;
@@ -18,6 +18,6 @@ public class detenerMusicaScript : MonoBehaviour
 
     public virtual void DetenerMusicasCompletamente()
     {
-        ((AudioSource)gameObject.GetComponent(typeof(AudioSource))).Stop();
+        GetComponent<AudioSource>().Stop();
     }
 }

@@ -31,8 +31,8 @@ public class loadScore : MonoBehaviour
 
         if (currentScore > bestScore)
         {
-            bestScore = RuntimeServices.UnboxInt32(score);
-            PlayerPrefs.SetInt("bestScore", RuntimeServices.UnboxInt32(score));
+            bestScore = currentScore;
+            PlayerPrefs.SetInt("bestScore", currentScore);
             updateHighScore();
         }
     }

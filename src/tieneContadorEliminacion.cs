@@ -21,7 +21,7 @@ public class tieneContadorEliminacion : MonoBehaviour
 
     public virtual void reiniciarContador()
     {
-        this.anim = (Animator)this.GetComponent("Animator");
+        this.anim = this.GetComponent<Animator>();
         this.anim.Play("paraguasNormal");
         this.contador = 0;
     }
