@@ -37,9 +37,8 @@ public class CaerScript : MonoBehaviour
 
 		if (enMovimiento) {
 			// The object moves by exactly speed units (0.1 by default) per fixed step.
-			float nueva_y = GetComponent<Rigidbody2D>().transform.position.y - speed;
 			var posicion = GetComponent<Rigidbody2D>().transform.position;
-			posicion.y = nueva_y;
+			posicion.y = posicion.y - speed;
 			GetComponent<Rigidbody2D>().transform.position = posicion;
 			// The shadow grows as the object descends: y = 10 gives 1.5 and y = 0 gives 1. At y ≤
 			// -19.8 the value is clamped to 0.01 so it never reaches zero or goes negative.
@@ -47,8 +46,6 @@ public class CaerScript : MonoBehaviour
 			factor_de_escala = Mathf.Max(0.01f, factor_de_escala);
 			var escala = sombra.transform.localScale;
 			escala.x = factor_de_escala;
-			sombra.transform.localScale = escala;
-			escala = sombra.transform.localScale;
 			escala.y = factor_de_escala;
 			sombra.transform.localScale = escala;
 

@@ -44,10 +44,9 @@ public class playerMoveActions : MonoBehaviour {
 		
 		if (en_movimiento_a_izquierda) {
 			// Only the x velocity is replaced; y is kept so gravity and jumps carry on.
-			var velocidad_y = -speed;
-			var pos = GetComponent<Rigidbody2D>().velocity;
-			pos.x = velocidad_y;
-			GetComponent<Rigidbody2D>().velocity = pos;			
+			var velocidad = GetComponent<Rigidbody2D>().velocity;
+			velocidad.x = -speed;
+			GetComponent<Rigidbody2D>().velocity = velocidad;			
 			
 			/* "PLAY" ANIMATOR */
 			
@@ -58,10 +57,9 @@ public class playerMoveActions : MonoBehaviour {
 		
 		// If both flags are set, this branch runs second, so right wins.
 		if (en_movimiento_a_derecha) {
-			var velocidad_y = speed;
-			var pos = GetComponent<Rigidbody2D>().velocity;
-			pos.x = velocidad_y;
-			GetComponent<Rigidbody2D>().velocity = pos;
+			var velocidad = GetComponent<Rigidbody2D>().velocity;
+			velocidad.x = speed;
+			GetComponent<Rigidbody2D>().velocity = velocidad;
 			
 			/* "PLAY" ANIMATOR */
 			animator.SetFloat ("playerSpeed", 1);
@@ -97,10 +95,9 @@ public class playerMoveActions : MonoBehaviour {
 	{
 		// Sets the y velocity outright to fuerza_altura_salto (23 by default), so an air jump
 		// ignores the current fall speed.
-		var velocidad_y = fuerza_altura_salto;
-		var pos = GetComponent<Rigidbody2D>().velocity;
-		pos.y = velocidad_y;
-		GetComponent<Rigidbody2D>().velocity = pos;
+		var velocidad = GetComponent<Rigidbody2D>().velocity;
+		velocidad.y = fuerza_altura_salto;
+		GetComponent<Rigidbody2D>().velocity = velocidad;
 		
 		toca_el_suelo = false;
 		animator.SetBool ("toca_el_suelo", false);
@@ -183,10 +180,9 @@ public class playerMoveActions : MonoBehaviour {
 		)
 			return;
 		
-		var x = GetComponent<Rigidbody2D>().velocity.x * resistenciaMovimiento;
-		var pos = GetComponent<Rigidbody2D>().velocity;
-		pos.x = x;
-		GetComponent<Rigidbody2D>().velocity = pos;
+		var velocidad = GetComponent<Rigidbody2D>().velocity;
+		velocidad.x = velocidad.x * resistenciaMovimiento;
+		GetComponent<Rigidbody2D>().velocity = velocidad;
 		animator.SetFloat ("playerSpeed", 0);
 
 		
