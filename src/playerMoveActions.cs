@@ -102,7 +102,7 @@ public class playerMoveActions : MonoBehaviour {
 		toca_el_suelo = false;
 		animator.SetBool ("toca_el_suelo", false);
 		// The jump sound plays at the world origin.
-		AudioSource.PlayClipAtPoint(audioSalto,new Vector3(0,0,0));
+		AudioSource.PlayClipAtPoint(audioSalto, Vector3.zero);
 		
 		// The count returns to 0 only when canJump sees the ground.
 		cantidadDeSaltosEnCurso ++;

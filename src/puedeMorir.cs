@@ -28,7 +28,7 @@ public class puedeMorir : MonoBehaviour
                 paraguasIntegrado.SetActive(false);
                 UnityEngine.Object.Destroy(col.gameObject);
                 this.crearEfectoParaguasRoto();
-                AudioSource.PlayClipAtPoint(sonidoPierdeParaguas, new Vector3(0, 0, 0), 10);
+                AudioSource.PlayClipAtPoint(sonidoPierdeParaguas, Vector3.zero, 10);
             }
             else
             {
@@ -88,7 +88,7 @@ public class puedeMorir : MonoBehaviour
 
     public virtual void crearSpriteMuriendo()
     {
-        AudioSource.PlayClipAtPoint(sonidoMuerte, new Vector3(0, 0, 0), 10);
+        AudioSource.PlayClipAtPoint(sonidoMuerte, Vector3.zero, 10);
         GameObject objetoParaDestruir = UnityEngine.Object.Instantiate(spriteMorir);
         objetoParaDestruir.transform.position = this.transform.position;
         objetoParaDestruir.transform.localScale = this.transform.localScale;
