@@ -33,18 +33,18 @@ public class esperarInicioPorTiempo : MonoBehaviour
             contador += 2;
             // Integer division: with limite 1000, contador 880 gives 120/60 = 2, 882 to 940 give
             // 1, and 942 to 1000 give 0.
-            var counter = (limiteTimeout - contador) / 60;
-            if (counter == 1)
+            var cuentaRegresiva = (limiteTimeout - contador) / 60;
+            if (cuentaRegresiva == 1)
             {
                 timer.SendMessage("showOk");
             }
-            else if (counter == 0)
+            else if (cuentaRegresiva == 0)
             {
                 timer.SendMessage("showGo");
             }
             else
             {
-                timer.SendMessage("showText", counter.ToString());
+                timer.SendMessage("showText", cuentaRegresiva.ToString());
             }
 
             if (contador > limiteTimeout)
