@@ -9,15 +9,13 @@ public class AjustarPixelInset : MonoBehaviour
 {
 	void Start ()
 	{
-	    var x = GetComponent(typeof(GUITexture)) as GUITexture;
-		// pixelInset is a struct copy, so each change must be written back through the property
+	    var textura = GetComponent<GUITexture>();
+		// pixelInset is a struct copy, so the change must be written back through the property
 		// before it takes effect.
-		var inset = x.pixelInset;
+		var inset = textura.pixelInset;
 		inset.width =  0.2f * Screen.width;
-		x.pixelInset = inset;
-		inset = x.pixelInset;
 		inset.height = 0.2f * Screen.width;
-		x.pixelInset = inset;
+		textura.pixelInset = inset;
 	}
 	
 	void Update ()

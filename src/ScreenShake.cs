@@ -34,9 +34,8 @@ public class ScreenShake : MonoBehaviour {
 			float z = UnityEngine.Random.Range(di,df);
 			
 			// Only the y offset is applied to the camera.
-			float pos_y = initialPosition.y + y;
 			var pos = mycamera.transform.localPosition;
-			pos.y = pos_y;
+			pos.y = initialPosition.y + y;
 			mycamera.transform.localPosition = pos;
 			
 			// With shake 2 and decreaseFactor 10, the jitter lasts 0.2 s.

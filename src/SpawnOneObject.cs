@@ -97,8 +97,7 @@ public class SpawnOneObject : MonoBehaviour
 	}
 
 	void spawnParaguas(){
-		GameObject paraguasObject = paraguasPrefab;
-		GameObject x = Instantiate (paraguasObject);
+		GameObject x = Instantiate (paraguasPrefab);
 		x.transform.position = transform.position;
 		/* esto es para configurar el padre del objeto que vamos a crear */
 		x.transform.parent = parent.transform;

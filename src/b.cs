@@ -27,9 +27,8 @@ public class b : MonoBehaviour {
 		GameObject x = Instantiate (gameObjectToCreate);
 		x.transform.position = transform.position;
 
-		float y = x.transform.position.y - 0.5f;
 		var pos = x.transform.position;
-		pos.y = y;
+		pos.y = pos.y - 0.5f;
 		x.transform.position = pos;
 	}
 }

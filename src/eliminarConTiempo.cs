@@ -16,7 +16,7 @@ public class eliminarConTiempo : MonoBehaviour
 
     public virtual void Update()
     {
-        contador += 1 * Time.deltaTime;
+        contador += Time.deltaTime;
         if (contador > 10)
         {
             contador = 0;

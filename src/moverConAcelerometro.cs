@@ -13,10 +13,7 @@ public class moverConAcelerometro : MonoBehaviour
 
     public virtual void Start()
     {
-        pos = new Vector3(0, 0, 0);
-        pos.x = transform.position.x;
-        pos.y = transform.position.y;
-        pos.z = transform.position.z;
+        pos = transform.position;
     }
 
     public virtual void Update()
@@ -27,11 +24,8 @@ public class moverConAcelerometro : MonoBehaviour
         var accelerationY = Input.acceleration.y / 5f * intensidad;
 
         var position = transform.position;
-        position.x = transform.position.x + (pos.x - accelerationX - transform.position.x) / 5;
-        transform.position = position;
-
-        position = transform.position;
-        position.y = transform.position.y + (pos.y - accelerationY - transform.position.y) / 5;
+        position.x = position.x + (pos.x - accelerationX - position.x) / 5;
+        position.y = position.y + (pos.y - accelerationY - position.y) / 5;
         transform.position = position;
     }
 }

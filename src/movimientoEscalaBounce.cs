@@ -19,10 +19,9 @@ public class movimientoEscalaBounce : MonoBehaviour
 
     public virtual void Update()
     {
-        var scale = 1 + counter;
-        var s = transform.localScale;
-        s.x = scale;
-        transform.localScale = s;
+        var scale = transform.localScale;
+        scale.x = 1 + counter;
+        transform.localScale = scale;
         counter += 1f / 10f;
     }
 }

@@ -61,14 +61,13 @@ public class puedeMorir : MonoBehaviour
 
     public virtual void crearEfectoParaguasRoto()
     {
-        GameObject objetoTmp = UnityEngine.Object.Instantiate(efectoParaguasRoto);
-        objetoTmp.transform.position = paraguasIntegrado.transform.position;
+        GameObject efecto = UnityEngine.Object.Instantiate(efectoParaguasRoto);
+        efecto.transform.position = paraguasIntegrado.transform.position;
         if (this.transform.localScale.x < 0)
         {
-            Vector3 tmp;
-            tmp = objetoTmp.transform.localScale;
-            tmp.x = -objetoTmp.transform.localScale.x;
-            objetoTmp.transform.localScale = tmp;
+            Vector3 escala = efecto.transform.localScale;
+            escala.x = -escala.x;
+            efecto.transform.localScale = escala;
         }
     }
 

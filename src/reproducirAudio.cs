@@ -6,7 +6,7 @@ public class reproducirAudio : MonoBehaviour
     public int tiempo;
     public virtual void Start()
     {
-        this.GetComponent<AudioSource>().time = +18f;
+        this.GetComponent<AudioSource>().time = 18f;
         this.GetComponent<AudioSource>().Play();
     }
 

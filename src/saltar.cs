@@ -5,14 +5,10 @@ public class saltar : MonoBehaviour
 {
     public virtual void Start()
     {
-        int randomNumber = UnityEngine.Random.Range(10, 15);
-        Vector2 vectorTmp = this.GetComponent<Rigidbody2D>().velocity;
-        vectorTmp.y = randomNumber;
-        this.GetComponent<Rigidbody2D>().velocity = vectorTmp;
-        randomNumber = UnityEngine.Random.Range(-3, 3);
-        vectorTmp = this.GetComponent<Rigidbody2D>().velocity;
-        vectorTmp.x = randomNumber;
-        this.GetComponent<Rigidbody2D>().velocity = vectorTmp;
+        Vector2 velocidad = this.GetComponent<Rigidbody2D>().velocity;
+        velocidad.y = UnityEngine.Random.Range(10, 15);
+        velocidad.x = UnityEngine.Random.Range(-3, 3);
+        this.GetComponent<Rigidbody2D>().velocity = velocidad;
         this.GetComponent<Rigidbody2D>().angularVelocity = UnityEngine.Random.Range(40, 100);
     }
 

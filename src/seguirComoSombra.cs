@@ -4,7 +4,7 @@ using UnityEngine;
 public class seguirComoSombra : MonoBehaviour
 {
     public GameObject objeto;
-    private float x;
+    private float altura;
     public float delta_y;
     public virtual void Start()
     {
@@ -14,22 +14,15 @@ public class seguirComoSombra : MonoBehaviour
     {
         if (objeto)
         {
-            float escala;
-            float objetoX = objeto.transform.localPosition.x;
-            Vector3 localPositionTmp;
-            localPositionTmp = this.transform.localPosition;
-            localPositionTmp.x = objetoX;
-            this.transform.localPosition = localPositionTmp;
-            x = objeto.transform.localPosition.y - this.transform.localPosition.y - delta_y;
-            escala = -0.25f * x + 2;
-            Vector3 scaleTmp;
-            scaleTmp = this.transform.localScale;
-            scaleTmp.x = Mathf.Max(escala, 0.2f);
-            this.transform.localScale = scaleTmp;
-            Vector3 scaleTmp2;
-            scaleTmp2 = this.transform.localScale;
-            scaleTmp2.y = Mathf.Max(escala, 0.2f);
-            this.transform.localScale = scaleTmp2;
+            Vector3 posicion = this.transform.localPosition;
+            posicion.x = objeto.transform.localPosition.x;
+            this.transform.localPosition = posicion;
+            altura = objeto.transform.localPosition.y - this.transform.localPosition.y - delta_y;
+            float escala = -0.25f * altura + 2;
+            Vector3 escalaLocal = this.transform.localScale;
+            escalaLocal.x = Mathf.Max(escala, 0.2f);
+            escalaLocal.y = Mathf.Max(escala, 0.2f);
+            this.transform.localScale = escalaLocal;
         }
         else
         {

@@ -22,15 +22,10 @@ public class spawnCoins : MonoBehaviour
 
     public virtual void spawn()
     {
-        GameObject gO = UnityEngine.Object.Instantiate(prefab);
-        int ang = UnityEngine.Random.RandomRange(-11, 11);
-        Vector3 positionTmp;
-        positionTmp = gO.transform.position;
-        positionTmp.x = ang;
-        gO.transform.position = positionTmp;
-        int altura = UnityEngine.Random.RandomRange(-2, 5);
-        positionTmp = gO.transform.position;
-        positionTmp.y = altura;
-        gO.transform.position = positionTmp;
+        GameObject moneda = UnityEngine.Object.Instantiate(prefab);
+        Vector3 posicion = moneda.transform.position;
+        posicion.x = UnityEngine.Random.RandomRange(-11, 11);
+        posicion.y = UnityEngine.Random.RandomRange(-2, 5);
+        moneda.transform.position = posicion;
     }
 }

@@ -11,7 +11,7 @@ public class tieneContadorEliminacion : MonoBehaviour
 
     public virtual void Update()
     {
-        this.contador += 1 * Time.deltaTime;
+        this.contador += Time.deltaTime;
         if (this.contador > 10)
         {
             this.contador = 0;

@@ -11,21 +11,13 @@ public class vueloDeParaguasRoto : MonoBehaviour
     public virtual void Update()
     {
         vy -= 0.025f;
-        Vector3 localPositionTmp;
-        localPositionTmp = this.transform.localPosition;
-        localPositionTmp.y = this.transform.localPosition.y + vy;
-        this.transform.localPosition = localPositionTmp;
-        float nuevaX;
-        nuevaX = this.transform.localPosition.x + 0.2f;
-        localPositionTmp = this.transform.localPosition;
-        localPositionTmp.x = nuevaX;
-        this.transform.localPosition = localPositionTmp;
-        float nuevaZ;
-        nuevaZ = this.transform.localRotation.z + 0.1f;
-        Quaternion quaternionTmp;
-        quaternionTmp = this.transform.localRotation;
-        quaternionTmp.z = nuevaZ;
-        this.transform.localRotation = quaternionTmp;
+        Vector3 posicion = this.transform.localPosition;
+        posicion.y = posicion.y + vy;
+        posicion.x = posicion.x + 0.2f;
+        this.transform.localPosition = posicion;
+        Quaternion rotacion = this.transform.localRotation;
+        rotacion.z = rotacion.z + 0.1f;
+        this.transform.localRotation = rotacion;
         if (this.transform.localPosition.y < -8)
         {
             UnityEngine.Object.DestroyObject(this.gameObject);
