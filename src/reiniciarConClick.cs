@@ -9,15 +9,12 @@ public class reiniciarConClick : MonoBehaviour
 
     public virtual void Update()
     {
-        Ray ray;
-        int i = 0;
-        Touch[] touches = UnityEngine.Input.touches;
-        for (int count = touches.Length; i < count; i++)
+        foreach (Touch touch in UnityEngine.Input.touches)
         {
-            ray = UnityEngine.Camera.main.ScreenPointToRay(touches[i].position);
+            Ray ray = UnityEngine.Camera.main.ScreenPointToRay(touch.position);
             if (Physics.Raycast(ray))
             {
-                if (touches[i].phase == TouchPhase.Began)
+                if (touch.phase == TouchPhase.Began)
                 {
                     this.OnMouseDown();
                 }

@@ -6,11 +6,9 @@ public class touchNuevo : MonoBehaviour
     public virtual void Update()
     {
         int dedosPulsados = 0;
-        int i = 0;
-        Touch[] touches = UnityEngine.Input.touches;
-        for (int count = touches.Length; i < count; i++)
+        foreach (Touch touch in UnityEngine.Input.touches)
         {
-            if (touches[i].phase != TouchPhase.Ended && touches[i].phase != TouchPhase.Canceled)
+            if (touch.phase != TouchPhase.Ended && touch.phase != TouchPhase.Canceled)
             {
                 dedosPulsados += 1;
             }
