@@ -20,7 +20,7 @@ public class c : MonoBehaviour {
 	}
 
 	void EliminarSoloBomba(){
-		GameObject childGameObj = GameObject.Find("bombaExplota");
-		Destroy (childGameObj);
+		GameObject bombaExplota = GameObject.Find("bombaExplota");
+		Destroy (bombaExplota);
 	}
 }
